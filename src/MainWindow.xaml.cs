@@ -295,11 +295,11 @@ namespace CuteMP4
             Form_init init = new Form_init(lastfileLog);
             init.ShowDialog();
 
-            // Close here runs inside the constructor before the window is shown, so the code below
-            // still runs.
+            // This runs inside the constructor before the window is shown, so Exit ends the process
+            // here, as a failed VLC start does.
             if (init.exitProgram)
             {
-                this.Close();
+                Environment.Exit(0);
             }
 
             // Resume data from Form_init is used only when it did not choose a new file.
