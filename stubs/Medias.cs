@@ -8,16 +8,13 @@ namespace Vlc.DotNet.Core.Medias
     public abstract class MediaBase
     {
         public event VlcEventHandler<MediaBase, int> ParsedChanged;
-        public TimeSpan Duration { get; protected set; }
+        public TimeSpan Duration { get; }
     }
 
     public class PathMedia : MediaBase
     {
         public PathMedia(string path)
         {
-            Path = path;
         }
-
-        public string Path { get; private set; }
     }
 }

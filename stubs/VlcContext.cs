@@ -1,7 +1,6 @@
-// Stand-in for the Vlc.DotNet library, which NuGet does not serve: it loads no libVLC and only keeps
-// what the player sets on it. The real Vlc.DotNet assemblies take its place to play video.
+// Stand-in for the Vlc.DotNet library, which NuGet does not serve: it loads no libVLC, so Initialize
+// and CloseAll do nothing. The real Vlc.DotNet assemblies take its place to play video.
 using System;
-using System.Collections.Generic;
 
 namespace Vlc.DotNet.Core
 {
@@ -14,7 +13,7 @@ namespace Vlc.DotNet.Core
             Data = data;
         }
 
-        public T Data { get; private set; }
+        public T Data { get; }
     }
 
     public static class VlcContext
@@ -36,11 +35,9 @@ namespace Vlc.DotNet.Core
     {
         public bool IgnoreConfig { get; set; }
         public VlcLogOptions LogOptions { get; } = new VlcLogOptions();
-        public List<string> Options { get; } = new List<string>();
 
         public void AddOption(string option)
         {
-            Options.Add(option);
         }
     }
 

@@ -48,14 +48,14 @@ namespace Vlc.DotNet.Wpf
     {
         public float Scale { get; set; }
         // No video is decoded, so the size is the main window's design size.
-        public Size Size { get; set; } = new Size(640, 360);
+        public Size Size { get; } = new Size(640, 360);
     }
 
     public class VlcAudioProperties
     {
         public int Volume { get; set; }
         public int Track { get; set; }
-        public int TrackCount { get; set; }
+        public int TrackCount { get; }
         public bool IsMute { get; set; }
     }
 }
