@@ -20,7 +20,7 @@ namespace Vlc.DotNet.Wpf
         public event VlcEventHandler<VlcControl, EventArgs> Paused;
         public event VlcEventHandler<VlcControl, EventArgs> Playing;
 
-        public ImageSource VideoSource { get; private set; }
+        public ImageSource VideoSource { get; }
         public VlcVideoProperties VideoProperties { get; } = new VlcVideoProperties();
         public VlcAudioProperties AudioProperties { get; } = new VlcAudioProperties();
         public float Position { get; set; }
