@@ -39,7 +39,7 @@ namespace CuteMP4
         bool ControlBotton_Visibility;
         string IniDirectory = "";
 
-        readonly FileInfo myInfo = new FileInfo(Path.GetFileName(Assembly.GetExecutingAssembly().Location));
+        readonly FileInfo myInfo = new FileInfo(Assembly.GetExecutingAssembly().Location);
         readonly FileVersionInfo myVer = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
         readonly string myMail = "contact@player.example";
         readonly string lastfileLog = Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location) + ".log";
