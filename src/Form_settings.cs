@@ -57,10 +57,9 @@ namespace CuteMP4
             textBox_Button_Visibility.Text = Properties.Settings.Default.init_visibility.ToString();
             textBox_Topmost.Text = Properties.Settings.Default.topmost_FLG.ToString();
             textBox_End_Reached.Text = Properties.Settings.Default.loop_FLG.ToString();
-            // Rounds the stored value in memory as well as the shown text, e.g. 1.23456 becomes
-            // 1.23; this stays changed even after CANCEL, but is only persisted by Save.
-            Properties.Settings.Default.init_display_size = Math.Round(Properties.Settings.Default.init_display_size, 2);
-            textBox_Display_Size.Text = Properties.Settings.Default.init_display_size.ToString();
+            // Only the shown text is rounded, e.g. 1.23456 shows as 1.23; the stored value changes
+            // only through Save, so CANCEL leaves it as it was.
+            textBox_Display_Size.Text = Math.Round(Properties.Settings.Default.init_display_size, 2).ToString();
             textBox_Default_Volume.Text = Properties.Settings.Default.init_sliderVolume_Value.ToString();
             textBox_dll_Path.Text = Properties.Settings.Default.libVlcDllsPath.ToString();
             textBox_plugin_path.Text = Properties.Settings.Default.libVlcPluginsPath.ToString();

@@ -358,7 +358,7 @@ namespace CuteMP4
 
         /// <summary>
         /// read_FLG is 0 while the media is being swapped, so Playlog, including the one from the
-        /// timer thread, does not log a half-set state.
+        /// timer, does not log a half-set state.
         /// </summary>
         void Play()
         {
@@ -533,14 +533,16 @@ namespace CuteMP4
 
         void Lastfilelog_write()
         {
-            var sw = new System.IO.StreamWriter(lastfileLog, false, Encoding.UTF8);
-            sw.WriteLine(playingFileName);
-            sw.WriteLine(PlayingSafeFileName);
-            sw.WriteLine(myVlcControl.Position.ToString());
-            sw.WriteLine(myVlcControl.Media.Duration.ToString());
-            // Volume is written as the last line, matching LastfileLogLoad.
-            sw.WriteLine(init_sliderVolume_Value.ToString());
-            sw.Close();
+            using (var sw = new System.IO.StreamWriter(lastfileLog, false, Encoding.UTF8))
+            {
+                sw.WriteLine(playingFileName);
+                sw.WriteLine(PlayingSafeFileName);
+                sw.WriteLine(myVlcControl.Position.ToString());
+                sw.WriteLine(myVlcControl.Media.Duration.ToString());
+                // Volume is written as the last line, matching LastfileLogLoad.
+                sw.WriteLine(init_sliderVolume_Value.ToString());
+                sw.Close();
+            }
         }
 
         void Inifile_write()
@@ -674,9 +676,11 @@ namespace CuteMP4
             }
             TimeSpan duration = this.myVlcControl.Media.Duration;
             this.textBlock.Text = string.Format("{0:00}:{1:00}:{2:00} / {3:00}:{4:00}:{5:00}", e.Data.Hours, e.Data.Minutes, e.Data.Seconds, duration.Hours, duration.Minutes, duration.Seconds);
-            // Keeps the slider in step with playback. While dragging, the change handler writes
-            // this value back to the player.
-            this.sliderPosition.Value = this.myVlcControl.Position;
+            // Keeps the slider in step with playback, except while the user drags it.
+            if (!this.myPositionChanging)
+            {
+                this.sliderPosition.Value = this.myVlcControl.Position;
+            }
         }
 
         private void MediaOnParsedChanged(MediaBase sender, VlcEventArgs<int> e)
@@ -1235,7 +1239,7 @@ namespace CuteMP4
                 this.WindowState = System.Windows.WindowState.Normal;
                 this.WindowStyle = System.Windows.WindowStyle.None;
                 init_display_size = 1;
-                Init_display_size_calc();
+                ChangeWindowSize(init_display_size);
                 ControlButtonVisible();
             }
         }
@@ -1532,7 +1536,7 @@ namespace CuteMP4
                         init_display_delay = init_display_delay + 50;
                         // Retries stop at 5000 ms: after about 100 failures in a row starting near
                         // 0, the program shuts down. Shutdown does not return at once, so the
-                        // recursive call below still runs once more.
+                        // method returns here instead of retrying.
                         if (init_display_delay >= 5000)
                         {
                             System.Windows.MessageBox.Show("Delay Over. Quit program.err_2"
@@ -1540,6 +1544,7 @@ namespace CuteMP4
                             System.Console.WriteLine(e.Message);
                             err_CD = 2;
                             System.Windows.Application.Current.Shutdown();
+                            return;
                         }
                         Init_display_size_calc();
                     }
@@ -1874,6 +1879,7 @@ namespace CuteMP4
                     System.Console.WriteLine(er.Message);
                     err_CD = 3;
                     System.Windows.Application.Current.Shutdown();
+                    return;
                 }
                 ChangeWindowSize(init_display_size);
             }
@@ -2031,13 +2037,9 @@ namespace CuteMP4
             inp[0].mi.dwFlags = MOUSEEVENTF_MOVED;
             // cbSize must be the size of one marshalled INPUT, not of the whole array.
             SendInput(1, inp, Marshal.SizeOf(inp[0]));
-            // Playlog runs on a pool thread here, but it reads myVlcControl and may resize the
-            // window through Init_display_size_calc. Those are WPF dispatcher objects, so any
-            // change to Playlog must stay safe off the UI thread.
-            Task.Run(() =>
-            {
-                Playlog();
-            });
+            // Playlog runs here on the UI thread, since it reads myVlcControl and the window
+            // through Init_display_size_calc, which are WPF dispatcher objects.
+            Playlog();
         }
 
     }
