@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -541,7 +540,6 @@ namespace CuteMP4
                 sw.WriteLine(myVlcControl.Media.Duration.ToString());
                 // Volume is written as the last line, matching LastfileLogLoad.
                 sw.WriteLine(init_sliderVolume_Value.ToString());
-                sw.Close();
             }
         }
 
